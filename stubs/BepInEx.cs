@@ -12,7 +12,9 @@ namespace BepInEx
 
     public class BaseUnityPlugin : MonoBehaviour
     {
-        protected Logging.ManualLogSource Logger => new(GetType().GetCustomAttribute<BepInPlugin>().Name);
+        protected Logging.ManualLogSource Logger { get; }
+
+        protected BaseUnityPlugin() => Logger = new(GetType().GetCustomAttribute<BepInPlugin>().Name);
     }
 }
 
